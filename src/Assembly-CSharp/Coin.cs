@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Coin : MonoBehaviour {
+
+	
+	void Start () {
+		Destroy (gameObject, 1.5f);
+	}
+}

@@ -1,0 +1,10 @@
+public class GameStateContainer
+{
+    public enum GameState
+    {
+        Ready = 0,
+        Play,
+        Pause,
+        End,
+    }
+}
