@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-using SgLib;
 using UnityEngine.SceneManagement;
 using System;
 

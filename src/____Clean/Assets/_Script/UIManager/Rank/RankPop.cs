@@ -4,7 +4,6 @@ using UnityEngine.SceneManagement;
 using System.IO.Compression;
 using UnityEngine.UI;
 using DG.Tweening;
-using GooglePlayGames.BasicApi.SavedGame;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 
