@@ -115,7 +115,7 @@ public class RankPop : MonoBehaviour
     private void ShowData()
     {
         PlayGamesPlatform.Instance.LoadScores(
-              "LEADERBOARD_ID_CARD_GRADE",
+              "YOUR_LEADERBOARD_MY_SCORE_ID",
               LeaderboardStart.PlayerCentered,
               1,
               LeaderboardCollection.Public,
@@ -131,7 +131,7 @@ public class RankPop : MonoBehaviour
         if (GameVar.KOSDAQ == true)
         {
             PlayGamesPlatform.Instance.LoadScores(
-           "LEADERBOARD_ID_STOCK",
+           "YOUR_LEADERBOARD_MAX_ID",
            LeaderboardStart.PlayerCentered,
            1,
            LeaderboardCollection.Public,
@@ -147,7 +147,7 @@ public class RankPop : MonoBehaviour
 
         //김덕봉
         PlayGamesPlatform.Instance.LoadScores(
-          "LEADERBOARD_ID_KIM_LEVEL",
+          "YOUR_LEADERBOARD_KIM_ID",
           LeaderboardStart.PlayerCentered,
           1,
           LeaderboardCollection.Public,
