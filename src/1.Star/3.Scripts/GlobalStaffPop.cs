@@ -74,7 +74,7 @@ public class GlobalStaffPop : MonoBehaviour {
 			
 			gameObject.SetActive(false);
 		}else{
-			aJungjaTouchManager.AlertMessage("자본본부족!");
+			aJungjaTouchManager.AlertMessage("자본부족!");
 		}
 	}
 
