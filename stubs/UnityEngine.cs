@@ -39,7 +39,6 @@ namespace UnityEngine
         public static void Reset(string prefsFile = null)
         {
             Resetting?.Invoke();
-            PlayerPrefs.Flush();
             foreach (GameObject go in all) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
             all.Clear(); scenes.Clear(); resources.Clear(); destroys.Clear(); Exceptions.Clear();
             time = 0; frame = 0; deltaTime = 0; Time.timeScale = 1f; pendingScene = null; SceneName = null;
