@@ -2,6 +2,8 @@
 // one at a time; each starts with GameVar as the program starts it and with a prefs file of its own.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,10 +15,22 @@ public abstract class Play : IDisposable
     readonly TextWriter console = Console.Out;
     protected readonly StringWriter Out = new StringWriter();
 
+    // GameVar's statics as its type initializer left them. (Invoking the type initializer again through
+    // reflection does not re-run it on this runtime, so the start values are kept and put back instead.)
+    static readonly (FieldInfo field, object value)[] gameVarStart = typeof(GameVar)
+        .GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
+        .Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToArray();
+
     protected Play()
     {
-        typeof(GameVar).TypeInitializer.Invoke(null, null);
+        ResetGameVar();
         Console.SetOut(Out);
+    }
+
+    /// <summary>GameVar's statics back to their start values, as when the program starts.</summary>
+    protected static void ResetGameVar()
+    {
+        foreach (var (field, value) in gameVarStart) field.SetValue(null, value);
     }
 
     public void Dispose()
