@@ -7,7 +7,6 @@ public class BusinessTests : Play
 {
     /// <summary>Clicks the buttons (public methods) of the active object, one after the other.</summary>
     void On(string obj, params string[] buttons) => Run(buttons.Select(b => "click " + obj + " " + b).ToArray());
-    static string Msg() => Engine.FindActive("MomentMessagePopObj").GetComponent<CtrMomentMessagePop>().txt.text;
     static string Expl(GameObject pop) => pop.GetComponent<explPop>().expl_txt.text;
     static T Get<T>(string name) where T : Component => Engine.FindActive(name).GetComponent<T>();
     static float CameraY => Get<UIManager>("UIManager").bg_camera_t.localPosition.y;
@@ -23,7 +22,7 @@ public class BusinessTests : Play
         GameVar.COIN = 10000000;
         Run("click UIManager francise");
         On("FrancisePop", "hire_pizza_staff01", "build_pizza_factory", "build_pizza_cargo");
-        Assert.Equal("피자재료 저장창고 설치!", Msg());
+        Assert.Equal("피자재료 저장창고 설치!", Message());
         Assert.True(Active("desk_pizza_01") && Active("factory_pizza"));
         Assert.Equal(("고용완료", "0팩/10팩"), (Text("pizza_hire_txt01"), Text("amount_txt_pizza")));
         On("FrancisePop", "upgrade_pizza_factory", "upgrade_pizza_cargo");
@@ -41,22 +40,22 @@ public class BusinessTests : Play
         StartGame();
         GameVar.COIN = 100000000;
         Run("click UIManager francise", "click FrancisePop hire_pizza_staff01");
-        Assert.Equal("직원을 뽑으려면 인터넷이 되어야합니다! 모뎀을 먼저 구매하세요", Msg());
+        Assert.Equal("직원을 뽑으려면 인터넷이 되어야합니다! 모뎀을 먼저 구매하세요", Message());
         On("FrancisePop", "build_pizza_factory");
-        Assert.Equal("담당 직원을 먼저 고용하세요", Msg());
+        Assert.Equal("담당 직원을 먼저 고용하세요", Message());
         On("FrancisePop", "upgrade_pizza_factory");
-        Assert.Equal("피자공장을 먼저 설치하세요", Msg());
+        Assert.Equal("피자공장을 먼저 설치하세요", Message());
         GameVar.MODEM = true;
         On("FrancisePop", "hire_pizza_staff02");
-        Assert.Equal("첫번째 직원먼저 고용하세요", Msg());
+        Assert.Equal("첫번째 직원먼저 고용하세요", Message());
         On("FrancisePop", "hire_pizza_staff01", "hire_pizza_staff03");
-        Assert.Equal("두번째 직원먼저 고용하세요", Msg());
+        Assert.Equal("두번째 직원먼저 고용하세요", Message());
         On("FrancisePop", "hire_pizza_staff02", "hire_pizza_staff03", "hire_dduck_staff01");
-        Assert.Equal("더많은 직원을 뽑으려면 정수기가 구비 되어야합니다! 정수기를 구매하세요", Msg());
+        Assert.Equal("더많은 직원을 뽑으려면 정수기가 구비 되어야합니다! 정수기를 구매하세요", Message());
         GameVar.JUNGSUGI = true;
         GameVar.COIN = 100000;
         On("FrancisePop", "hire_dduck_staff01");
-        Assert.Equal(("자본금 부족!", false, 100000L), (Msg(), GameVar.DDUCK_DESK01_OPEN, GameVar.COIN));
+        Assert.Equal(("자본금 부족!", false, 100000L), (Message(), GameVar.DDUCK_DESK01_OPEN, GameVar.COIN));
     }
 
     [Fact]
@@ -75,14 +74,14 @@ public class BusinessTests : Play
         Run("wait 6.5");
         Assert.False(Get<BGManager>("BGManager").staff01_talk_txt.transform.parent.gameObject.activeSelf);   // the bubble
         On("FactoryManager", "cargo01");
-        Assert.Equal(("1팩을 창고로 보냈음", "1팩/10팩"), (Msg(), Text("amount_txt_pizza")));
+        Assert.Equal(("1팩을 창고로 보냈음", "1팩/10팩"), (Message(), Text("amount_txt_pizza")));
         Assert.Empty(GameObject.FindGameObjectsWithTag("stuff_pizza"));
         On("FactoryManager", "stop01");
-        Assert.Equal(("라인1번 가동중단!", "가동시작"), (Msg(), Text("line_work_txt01")));
+        Assert.Equal(("라인1번 가동중단!", "가동시작"), (Message(), Text("line_work_txt01")));
         Run("wait " + GameVar.FACTORY_PRODUCE_TIME);
         Assert.Equal(price, GameVar.PAY_PRICE);
         On("FactoryManager", "stop01");
-        Assert.Equal(("라인1번 가동시작!", "가동중단"), (Msg(), Text("line_work_txt01")));
+        Assert.Equal(("라인1번 가동시작!", "가동중단"), (Message(), Text("line_work_txt01")));
         Run("wait " + GameVar.FACTORY_PRODUCE_TIME);
         Assert.Equal(2 * price, GameVar.PAY_PRICE);
         Assert.Empty(Engine.Exceptions);
@@ -96,12 +95,12 @@ public class BusinessTests : Play
         GameVar.PIZZA_AMOUNT_IN_PACK = 3;
         GameVar.PIZZA_TOTAL_AMOUNT = 5;
         Run("click UIManager factory", "wait " + (GameVar.FACTORY_PRODUCE_TIME + 1), "click FactoryManager cargo01");
-        Assert.Equal(("3팩을 창고로 보냈음. 피자창고가 꽉 찼습니다.", "8팩/10팩"), (Msg(), Text("amount_txt_pizza")));
+        Assert.Equal(("3팩을 창고로 보냈음. 피자창고가 꽉 찼습니다.", "8팩/10팩"), (Message(), Text("amount_txt_pizza")));
         Assert.Single(GameObject.FindGameObjectsWithTag("stuff_pizza"));
         On("FactoryManager", "cargo02");
-        Assert.Equal("먼저 떡볶이창고를 설치하세요", Msg());
+        Assert.Equal("먼저 떡볶이창고를 설치하세요", Message());
         On("FactoryManager", "stop02");
-        Assert.Equal(("떡볶이생산 기계를 먼저 설치하세요", true), (Msg(), GameVar.FACTORY_LINE02_WORK));
+        Assert.Equal(("떡볶이생산 기계를 먼저 설치하세요", true), (Message(), GameVar.FACTORY_LINE02_WORK));
     }
 
     [Fact]
@@ -129,7 +128,7 @@ public class BusinessTests : Play
         Run("click UIManager buzipop");
         Assert.Equal(("남은부지: 5군데", GameVar.ToStringKR(10000000)), (Text("remain01_txt"), Text("price01_txt")));
         Run("click BuziPop buzi01");
-        Assert.Equal(("피자가맹점부지 구입!", false), (Msg(), Active("BuziPop")));
+        Assert.Equal(("피자가맹점부지 구입!", false), (Message(), Active("BuziPop")));
         Assert.Equal((4, 1, 0L), (GameVar.REMAIN_BUZI_PIZZA, GameVar.CURRENT_BUZI_NUM, GameVar.COIN));
     }
 
@@ -139,18 +138,18 @@ public class BusinessTests : Play
         StartGame();
         GameVar.PAY_PRICE = GameVar.Get_Stuff_Price() * 20;
         Run("click UIManager map");
-        Assert.Equal("외상이 " + GameVar.ToStringKR(GameVar.PAY_PRICE) + "이상이면 외출할수 없습니다. 밖에 사채업자가 기다리고 있습니다!!", Msg());
+        Assert.Equal("외상이 " + GameVar.ToStringKR(GameVar.PAY_PRICE) + "이상이면 외출할수 없습니다. 밖에 사채업자가 기다리고 있습니다!!", Message());
         Assert.Equal(1, GameVar.WHERE_INDEX);
         GameVar.PAY_PRICE--;
         Run("click UIManager map", "click UIManager buzipop", "click BuziPop buzi02");
-        Assert.Equal((4, "본사에 떡볶이부서 메인직원을 먼저 고용하세요"), (GameVar.WHERE_INDEX, Msg()));
+        Assert.Equal((4, "본사에 떡볶이부서 메인직원을 먼저 고용하세요"), (GameVar.WHERE_INDEX, Message()));
         GameVar.PIZZA_DESK01_OPEN = true;
         On("BuziPop", "buzi01");
-        Assert.Equal(Broke, Msg());
+        Assert.Equal(Broke, Message());
         GameVar.COIN = 10000000;
         GameVar.CURRENT_BUZI_NUM = 3;
         On("BuziPop", "buzi01");
-        Assert.Equal("프렌차이즈 규모를 더 확장하려면 코스닥에 상장되어야 합니다. 본사에가서 주식아이콘을 클릭하세요!", Msg());
+        Assert.Equal("프렌차이즈 규모를 더 확장하려면 코스닥에 상장되어야 합니다. 본사에가서 주식아이콘을 클릭하세요!", Message());
         GameVar.KOSDAQ = true;
         On("BuziPop", "buzi01");
         Assert.Equal((4, 4), (GameVar.CURRENT_BUZI_NUM, GameVar.REMAIN_BUZI_PIZZA));
@@ -168,7 +167,7 @@ public class BusinessTests : Play
         Run("click GamengDetailPop part01_yes", "wait 4.5");
         Assert.Equal((true, 1, false), (GameVar.PIZZA04_BUIL, GameVar.CURRENT_BUILD_NUM, Active("GamengDetailPop")));
         Run("click StreetManager house pizza04", "click GamengDetailPop part02_hongbo");
-        Assert.Equal(("유명도 별점 증가!", 1, 0L), (Msg(), Stars("pizza04"), GameVar.COIN));
+        Assert.Equal(("유명도 별점 증가!", 1, 0L), (Message(), Stars("pizza04"), GameVar.COIN));
         GameVar.PIZZA_TOTAL_AMOUNT = 5;
         Run("wait 31.5");   // a cycle: STAFF_WASTE_TIME + 1 s
         Assert.Equal((4, GameVar.BackFee_Per_Star(1)), (GameVar.PIZZA_TOTAL_AMOUNT, GameVar.PIZZA04_BACK_FEE));
@@ -188,21 +187,21 @@ public class BusinessTests : Play
         GameVar.PIZZA_DESK01_OPEN = true;
         GameVar.REMAIN_BUZI_PIZZA = 4;
         Run("click UIManager map", "click StreetManager house pizza04", "click GamengDetailPop part01_yes");
-        Assert.Equal(Broke, Msg());
+        Assert.Equal(Broke, Message());
         GameVar.COIN = 500000;
         Run("click GamengDetailPop part01_yes", "wait 4.5", "click StreetManager house pizza04", "click GamengDetailPop part02_hongbo");
         const string staff = "인력이 부족합니다! 본사에 피자 보조직원을 한명더 고용하고 홍보하세요!";
-        Assert.Equal((staff, 0), (Msg(), Stars("pizza04")));   // the first star needs the second pizza desk
+        Assert.Equal((staff, 0), (Message(), Stars("pizza04")));   // the first star needs the second pizza desk
         GameVar.PIZZA_DESK02_OPEN = true;
         On("GamengDetailPop", "part02_hongbo");
-        Assert.Equal((Broke, 0), (Msg(), Stars("pizza04")));
+        Assert.Equal((Broke, 0), (Message(), Stars("pizza04")));
         PlayerPrefs.SetInt("pizza04_pack", 3);
         GameVar.COIN = 1000000000;
         Run("click GamengDetailPop x", "click StreetManager house pizza04", "click GamengDetailPop part02_hongbo");
-        Assert.Equal((staff, 3), (Msg(), Stars("pizza04")));   // the fourth needs the third
+        Assert.Equal((staff, 3), (Message(), Stars("pizza04")));   // the fourth needs the third
         PlayerPrefs.SetInt("pizza04_pack", 5);
         Run("click GamengDetailPop x", "click StreetManager house pizza04", "click GamengDetailPop part02_hongbo");
-        Assert.Equal(("유명도 별점은 5개가 맥스입니다.", 5), (Msg(), Stars("pizza04")));
+        Assert.Equal(("유명도 별점은 5개가 맥스입니다.", 5), (Message(), Stars("pizza04")));
         PlayerPrefs.SetInt("pizza04_pack", 1);
         Run("wait 31.5");
         Assert.Equal((0, false), (Stars("pizza04"), GameVar.PIZZA04_STATUS_GOOD));
@@ -219,7 +218,7 @@ public class BusinessTests : Play
         Run("click UIManager stock");
         Assert.Equal("(조건: 상장비용 " + GameVar.ToStringKR(500000000) + ", 가맹점총갯수 1개이상)", Text("kosdaq_condition_txt"));
         On("StockPop", "SangJang");
-        Assert.Equal(("코스닥 상장 완료!", true, 0L), (Msg(), GameVar.KOSDAQ, GameVar.COIN));
+        Assert.Equal(("코스닥 상장 완료!", true, 0L), (Message(), GameVar.KOSDAQ, GameVar.COIN));
         Assert.True(Active("sangjang_obj") && !Active("non_sangjang_obj"));
         string price = Get<BGManager>("BGManager").GetCurrentTotalStockPrice().ToString("n0") + "원";
         Assert.Equal("300원", price);
@@ -237,11 +236,11 @@ public class BusinessTests : Play
         StartGame();
         GameVar.COIN = 500000000;
         Run("click UIManager stock", "click StockPop SangJang");
-        Assert.Equal("가맹점 1군데 이상 모집한후에 상장가능합니다!", Msg());
+        Assert.Equal("가맹점 1군데 이상 모집한후에 상장가능합니다!", Message());
         GameVar.CURRENT_BUILD_NUM = 1;
         GameVar.COIN--;
         On("StockPop", "SangJang");
-        Assert.Equal((Broke, false, true), (Msg(), GameVar.KOSDAQ, Active("non_sangjang_obj")));
+        Assert.Equal((Broke, false, true), (Message(), GameVar.KOSDAQ, Active("non_sangjang_obj")));
     }
 
     /// <summary>KOSDAQ-listed, with a stock price of 7,000 for each of the first n shops (at five stars).</summary>
@@ -262,9 +261,9 @@ public class BusinessTests : Play
         Run("click UIManager global");
         Assert.Equal((5, 1817f), (GameVar.WHERE_INDEX, CameraY));
         Run("click UIManager globalstaffpop", "click GlobalStaffPop global01");
-        Assert.Equal(("브라질지사 직원고용!", true, false), (Msg(), Active("desk_global_01"), Active("GlobalStaffPop")));
+        Assert.Equal(("브라질지사 직원고용!", true, false), (Message(), Active("desk_global_01"), Active("GlobalStaffPop")));
         Run("click UIManager globalpop", "click GlobalPop global01");
-        Assert.Equal(("브라질 지점설립!", 1, true), (Msg(), GameVar.CURRENT_GLOBAL_BUILD_NUM, Active("global01")));
+        Assert.Equal(("브라질 지점설립!", 1, true), (Message(), GameVar.CURRENT_GLOBAL_BUILD_NUM, Active("global01")));
         Run("click WorldManager jijum global01", "click GlobalDetailPop part02_hongbo");
         Assert.Equal(("브라질 지점", 1, 0L), (Text("gameng_name_txt"), Stars("global01"), GameVar.COIN));
         GameVar.PIZZA_TOTAL_AMOUNT = GameVar.DDUCK_TOTAL_AMOUNT = GameVar.CHIKEN_TOTAL_AMOUNT = GameVar.JJAJANG_TOTAL_AMOUNT = 15;
@@ -282,13 +281,13 @@ public class BusinessTests : Play
     {
         StartGame();
         Run("click UIManager global");
-        Assert.Equal("글로벌 진출하려면 회사가 코스닥에 상장되어야 합니다!", Msg());
+        Assert.Equal("글로벌 진출하려면 회사가 코스닥에 상장되어야 합니다!", Message());
         Listed(7);
         Run("click UIManager global");
-        Assert.Equal("코스닥 현재주가가 " + 50000.ToString("n0") + "원을 넘어야 글로벌로 진출할수 있습니다!", Msg());
+        Assert.Equal("코스닥 현재주가가 " + 50000.ToString("n0") + "원을 넘어야 글로벌로 진출할수 있습니다!", Message());
         GameVar.PIZZA_DESK03_OPEN = true;   // +1,000: exactly 50,000
         Run("click UIManager global");
-        Assert.Equal(("글로벌 진출하려면 법인 고급스포츠카가 있어야합니다!!", 1), (Msg(), GameVar.WHERE_INDEX));
+        Assert.Equal(("글로벌 진출하려면 법인 고급스포츠카가 있어야합니다!!", 1), (Message(), GameVar.WHERE_INDEX));
         GameVar.SEDAN = true;
         Run("click UIManager global");
         Assert.Equal(5, GameVar.WHERE_INDEX);
@@ -299,13 +298,13 @@ public class BusinessTests : Play
     {
         StartGame();
         Run("click UIManager globalstaffpop", "click GlobalStaffPop global01");
-        Assert.Equal("외국직원을 뽑으려면 감수성에 맞게 크리스마스트리를 설치하고 뽑으세요!", Msg());
+        Assert.Equal("외국직원을 뽑으려면 감수성에 맞게 크리스마스트리를 설치하고 뽑으세요!", Message());
         GameVar.TREE = true;
         On("GlobalStaffPop", "global01");
-        Assert.Equal((Broke, false), (Msg(), GameVar.GLOBAL01_DESK_OPEN));
+        Assert.Equal((Broke, false), (Message(), GameVar.GLOBAL01_DESK_OPEN));
         GameVar.COIN = 100000000000000;
         Run("click GlobalStaffPop x", "click UIManager globalpop", "click GlobalPop global01");
-        Assert.Equal("브라질지점 담당직원을 먼저 고용하세요!", Msg());
+        Assert.Equal("브라질지점 담당직원을 먼저 고용하세요!", Message());
         GameVar.GLOBAL01_DESK_OPEN = GameVar.GLOBAL02_DESK_OPEN = true;
         On("GlobalPop", "global02");
         Assert.False(GameVar.GLOBAL02_BUILD);   // Japan only after Brazil

@@ -14,10 +14,6 @@ public class HeadOfficeTests : Play
     /// <summary>Taps until the energy bar is full: the fever.</summary>
     void TapToFever() { for (int n = 0; n < 200 && !GameVar.ENERGY_FULL_TIME; n++) Run("tap"); }
 
-    /// <summary>The text of the moment message, or null when it is hidden.</summary>
-    static string Message() =>
-        Active("MomentMessagePopObj") ? Engine.FindActive("MomentMessagePopObj").GetComponent<CtrMomentMessagePop>().txt.text : null;
-
     /// <summary>An object made as its lost prefab: inactive, its fields wired, then active.</summary>
     static T Make<T>(Action<T> wire = null) where T : Component
     {

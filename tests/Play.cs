@@ -72,5 +72,9 @@ public abstract class Play : IDisposable
         return mesh != null ? mesh.text : go.GetComponent<UnityEngine.UI.Text>().text;
     }
 
+    /// <summary>The text of the moment message (JungjaTouchManager.AlertMessage), or null when it is hidden.</summary>
+    protected static string Message() =>
+        Active("MomentMessagePopObj") ? Engine.FindActive("MomentMessagePopObj").GetComponent<CtrMomentMessagePop>().txt.text : null;
+
     protected static bool Active(string name) => Engine.FindActive(name) != null;
 }

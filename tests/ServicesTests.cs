@@ -7,8 +7,6 @@ using Iga = IgaworksUnityAOS.IgaworksUnityPluginAOS;
 
 public class ServicesTests : Play
 {
-    string Message() => Show("MomentMessagePopObj");
-
     [Fact]
     public void Job15_ShopSellsEachThingOnceShowsItAndItsCard()
     {
