@@ -125,13 +125,7 @@ public static class Host
                     return;
                 }
             }
-            try { m.Invoke(c, args); }
-            catch (TargetInvocationException e)
-            {
-                // A button's exception is logged, as Unity does, and the game goes on.
-                Engine.Exceptions.Add(e.InnerException);
-                Console.Error.WriteLine(e.InnerException);
-            }
+            Engine.Invoke(c, m, args);
             Engine.Step();
             return;
         }

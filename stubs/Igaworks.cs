@@ -1,4 +1,4 @@
-// Stand-in for the IGAWorks Unity plugin for Android (namespace IgaworksUnityAOS): sessions and the user id are
+// Stand-in for the IGAWorks Unity plugin for Android (namespace IgaworksUnityAOS): whether a session is open is
 // kept; the coupon server answers no unless a test has given it a valid coupon (Coupon.GiveValidCoupon); the
 // Adpopcorn offerwall opens and closes at once, and holds no pending reward unless a test adds one
 // (Adpopcorn.AddPendingReward). Callbacks go through the static delegate fields, when set.
@@ -21,40 +21,30 @@ namespace IgaworksUnityAOS
         public static onDidGiveRewardItemRequestResult OnDidGiveRewardItemRequestResult;
         public static onClosedOfferwallPage OnClosedOfferwallPage;
 
-        public static bool Initialized { get; private set; }
-
         static IgaworksUnityPluginAOS()
         {
             Engine.Resetting += () =>
             {
                 OnSendCouponSucceed = null; OnSendCouponFailed = null; OnGetRewardInfo = null;
                 OnDidGiveRewardItemRequestResult = null; OnClosedOfferwallPage = null;
-                Initialized = false;
             };
         }
 
-        public static void InitPlugin() { Initialized = true; }
+        public static void InitPlugin() { }
 
         public static class Common
         {
-            public static bool ApplicationStarted { get; private set; }
             public static bool InSession { get; private set; }
-            public static int SessionCount { get; private set; }
-            public static string UserId { get; private set; }
 
-            static Common() { Engine.Resetting += () => { ApplicationStarted = InSession = false; SessionCount = 0; UserId = null; }; }
+            static Common() { Engine.Resetting += () => InSession = false; }
 
-            public static void startApplication() { ApplicationStarted = true; }
+            public static void startApplication() { }
 
-            public static void startSession()
-            {
-                if (!InSession) SessionCount++;
-                InSession = true;
-            }
+            public static void startSession() { InSession = true; }
 
             public static void endSession() { InSession = false; }
 
-            public static void setUserId(string userId) { UserId = userId; }
+            public static void setUserId(string userId) { }
         }
 
         public static class Coupon
@@ -81,9 +71,8 @@ namespace IgaworksUnityAOS
             static readonly List<Reward> pending = new List<Reward>();
             static bool rewardListener, offerwallListener;
 
-            public static bool LandscapeEnabled { get; private set; }
 
-            static Adpopcorn() { Engine.Resetting += () => { pending.Clear(); rewardListener = offerwallListener = LandscapeEnabled = false; }; }
+            static Adpopcorn() { Engine.Resetting += () => { pending.Clear(); rewardListener = offerwallListener = false; }; }
 
             // Test hook: the server holds this reward for the player until didGiveRewardItem confirms it.
             public static void AddPendingReward(string campaignKey, string campaignName, int quantity, string cv, string rewardKey)
@@ -93,7 +82,7 @@ namespace IgaworksUnityAOS
 
             public static void setAdpopcornOfferwallEventListener() { offerwallListener = true; }
 
-            public static void setSensorLandscapeEnable(bool enable) { LandscapeEnabled = enable; }
+            public static void setSensorLandscapeEnable(bool enable) { }
 
             public static void openOfferwall()
             {

@@ -197,7 +197,8 @@ namespace UnityEngine
             return m == null ? null : Invoke(c, m, args);
         }
 
-        internal static object Invoke(object target, MethodInfo m, object[] args)
+        /// <summary>Calls the method; an exception it throws is logged and kept in Exceptions, as Unity logs it, and the game goes on.</summary>
+        public static object Invoke(object target, MethodInfo m, object[] args)
         {
             object[] pass = m.GetParameters().Length == 0 ? null : args;
             try { return m.Invoke(target, pass); }

@@ -68,7 +68,7 @@ public abstract class Play : IDisposable
     {
         GameObject go = Engine.FindActive(name);
         Assert.True(go != null, "no active object " + name);
-        TextMesh mesh = go.GetComponents<TextMesh>().Length > 0 ? go.GetComponent<TextMesh>() : null;
+        TextMesh mesh = go.GetComponents<TextMesh>().FirstOrDefault();
         return mesh != null ? mesh.text : go.GetComponent<UnityEngine.UI.Text>().text;
     }
 
