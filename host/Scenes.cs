@@ -1,7 +1,8 @@
 // The host's scenes, standing in for Unity's lost scene files and prefabs: each set-up creates the objects
 // that shared/design.md lists (names, tags, hierarchy, scripts, the references the engine cannot fill,
 // prefab assets and blank sprites), and the Resources prefab "Prefabs/SoundManager" with blank sounds.
-// An object wired into a field is named after that field; the engine fills every other field.
+// An object wired into a field is named after that field; the engine fills every other field. What the code
+// shows only on an event and hides again is made here, hidden, as the scene held it.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -40,17 +41,42 @@ public static class Scenes
         touch.MomentMessagePopObj = Pop<CtrMomentMessagePop>("MomentMessagePopObj", touchObj).gameObject;
         touch.aGreenTimer = Timer("green", touchObj);
         touch.aRedTimer = Timer("red", touchObj);
+        touch.besu_txt = Pop<TextMesh>("besu_txt", Make("besu_txt_holder", touchObj));
 
-        Make("Kim", null, "kim").AddComponent<Kim>();
+        GameObject kimObj = Make("Kim", null, "kim");
+        kimObj.AddComponent<Kim>();
+        Hidden("dance_obj", kimObj);
 
         GameObject bgObj = Make("BGManager", null, "bg_manager");
         BGManager bg = bgObj.AddComponent<BGManager>();
         foreach (string figure in new[] { "betman", "superman", "baby", "ebulle", "girl", "hulk", "worrior", "god", "bee", "husuabi", "ironman" })
-            Pop<Figuer>(figure, bgObj);
+        {
+            Figuer figuer = Pop<Figuer>(figure, bgObj);
+            figuer.talk_txt = Bubble("talk_txt", figuer.gameObject);
+        }
         Make("dog", bgObj).AddComponent<Dog>();
+        bg.staff01_talk_txt = Bubble("staff01_talk_txt", bgObj);
+        bg.staff0101_talk_txt = Bubble("staff0101_talk_txt", bgObj);
+        bg.staff02_talk_txt = Bubble("staff02_talk_txt", bgObj);
+        bg.staff0202_talk_txt = Bubble("staff0202_talk_txt", bgObj);
+        bg.staff03_talk_txt = Bubble("staff03_talk_txt", bgObj);
+        bg.staff0303_talk_txt = Bubble("staff0303_talk_txt", bgObj);
+        bg.staff04_talk_txt = Bubble("staff04_talk_txt", bgObj);
+        bg.staff0404_talk_txt = Bubble("staff0404_talk_txt", bgObj);
 
         GameObject uiObj = Make("UIManager", null, "ui_manager");
         UIManager ui = uiObj.AddComponent<UIManager>();
+        Hidden("Back", uiObj);
+        ui.Env = Hidden("Env", uiObj);
+        ui.GamengPop = Hidden("GamengPop", uiObj);
+        ui.ConversePop = Hidden("ConversePop", uiObj);
+        ui.FactoryWarn = Hidden("FactoryWarn", uiObj);
+        ui.CargoWarn = Hidden("CargoWarn", uiObj);
+        ui.ButtonGroup_Factory = Hidden("ButtonGroup_Factory", uiObj);
+        ui.ButtonGroup_Cargo = Hidden("ButtonGroup_Cargo", uiObj);
+        ui.ButtonGroup_Street = Hidden("ButtonGroup_Street", uiObj);
+        ui.ButtonGroup_Global = Hidden("ButtonGroup_Global", uiObj);
+        ui.DownBtnObj = Hidden("DownBtnObj", uiObj);
         ui.AlbaPop = Pop<CtrAlbaPop>("AlbaPop", uiObj).gameObject;
         StaffPop staff = Pop<StaffPop>("FrancisePop", uiObj);
         ui.FrancisePop = staff.gameObject;
@@ -80,7 +106,12 @@ public static class Scenes
 
         Make("CargoManager", null, "CargoManager").AddComponent<CargoManager>();
 
-        FactoryManager factory = Make("FactoryManager").AddComponent<FactoryManager>();
+        GameObject factoryObj = Make("FactoryManager");
+        FactoryManager factory = factoryObj.AddComponent<FactoryManager>();
+        factory.line_work_warning01 = Hidden("line_work_warning01", factoryObj);
+        factory.line_work_warning02 = Hidden("line_work_warning02", factoryObj);
+        factory.line_work_warning03 = Hidden("line_work_warning03", factoryObj);
+        factory.line_work_warning04 = Hidden("line_work_warning04", factoryObj);
         factory.stuff = Engine.MakeAsset(Make("stuff"));
         factory.stuff.AddComponent<CtrStuff>();
 
@@ -133,13 +164,20 @@ public static class Scenes
         return go;
     }
 
-    /// <summary>An inactive object (a popup, a hidden figure) holding its script.</summary>
-    static T Pop<T>(string name, GameObject parent) where T : Component
+    /// <summary>An inactive object (a popup, a hidden figure, a hidden text) holding its script.</summary>
+    static T Pop<T>(string name, GameObject parent) where T : Component => Hidden(name, parent).AddComponent<T>();
+
+    /// <summary>An object that the code shows only on an event: it starts hidden.</summary>
+    static GameObject Hidden(string name, GameObject parent)
     {
         GameObject go = Make(name, parent);
         go.SetActive(false);
-        return go.AddComponent<T>();
+        return go;
     }
+
+    /// <summary>A talk bubble, hidden, holding its text: the code shows the text's parent.</summary>
+    static TextMesh Bubble(string name, GameObject parent) =>
+        Make(name, Hidden(name + "_holder", parent)).AddComponent<TextMesh>();
 
     /// <summary>A mana timer: "green" or "red", with its child Image "cooldown".</summary>
     static GiftTimer Timer(string name, GameObject parent)

@@ -107,7 +107,9 @@ public class BusinessTests : Play
     public void Floors_FactoryStoreroomAndHeadOfficeMoveTheCameraAndButtons()
     {
         StartGame();
-        Run("click UIManager factory", "click UIManager factory_to_cargo");
+        Run("click UIManager factory");
+        Assert.Equal((2, true, false), (GameVar.WHERE_INDEX, Active("ButtonGroup_Factory"), Active("ButtonGroup_Bonsa")));
+        Run("click UIManager factory_to_cargo");
         Assert.Equal((3, -3224f, true), (GameVar.WHERE_INDEX, CameraY, Active("ButtonGroup_Cargo")));
         Run("click UIManager cargo_to_factory");
         Assert.Equal((2, -2302f, false), (GameVar.WHERE_INDEX, CameraY, Active("ButtonGroup_Cargo")));

@@ -186,11 +186,26 @@ public class HeadOfficeTests : Play
     }
 
     [Fact]
+    public void TheStartScreenShowsNoneOfWhatOnlyAnEventShows()
+    {
+        StartGame();
+        IEnumerable<string> shown = Show(null).Split('\n').Select(line => line.Split("  ")[0])
+            .Where(path => !path.StartsWith("StoryManager/VoicePop/"))   // the story's first voice, with its own Back
+            .Select(path => path.Substring(path.LastIndexOf('/') + 1));
+        string[] hidden = { "Env", "Back", "GamengPop", "ConversePop", "FactoryWarn", "CargoWarn", "ButtonGroup_Factory", "ButtonGroup_Cargo",
+            "ButtonGroup_Street", "ButtonGroup_Global", "DownBtnObj", "talk_txt", "dance_obj", "besu_txt" };
+        Assert.Empty(shown.Intersect(hidden.Concat(Enumerable.Range(1, 4)
+            .SelectMany(n => new[] { "line_work_warning0" + n, $"staff0{n}_talk_txt_holder", $"staff0{n}0{n}_talk_txt_holder" }))));
+        Assert.Contains("ButtonGroup_Bonsa", shown);
+    }
+
+    [Fact]
     public void Job26_AFigureTalksInItsBubbleAWhileThenHidesIt()
     {
         GameVar.ALBA01_LEVEL = 1;
         StartGame();
-        for (int s = 0; s < 62 && Text("talk_txt") == ""; s++) Run("wait 1");
+        Assert.False(Active("talk_txt"));
+        for (int s = 0; s < 62 && !Active("talk_txt"); s++) Run("wait 1");
         Assert.Contains(Text("talk_txt"), new[] { "웅애~ 쪽쪽\n역시 공갈은 맛쪙~", "김덕봉 애기때임ㅎ" });
         Run("wait 4");
         Assert.False(Active("talk_txt"));

@@ -206,9 +206,10 @@ public class ServicesTests : Play
     public void Job21_SettingsMuteOpenLinksAndReset()
     {
         StartGame();
-        Run("click UIManager x_env");
         Assert.False(Active("Env"));
-        Run("click UIManager env", "click UIManager sound_all");
+        Run("click UIManager env");
+        Assert.True(Active("Env") && Active("Back"));
+        Run("click UIManager sound_all");
         Assert.Equal(0f, AudioListener.volume);
         Run("click UIManager sound_all", "click UIManager sound_coin", "click UIManager x_env", "wait 1", "tap");
         Assert.Equal(1f, AudioListener.volume);
