@@ -125,9 +125,16 @@ public class ServicesTests : Play
     public void MenuLoginSignsInReportsAndOpensTheRanking()
     {
         Start("GameScene");
+        GameVar.KOSDAQ = true;
         Run("wait 0.5", "click UIManager login");
         Assert.True(Social.localUser.authenticated && Active("Rank"));
         Assert.Contains("로그인 완료", Message());
+        Assert.Equal(("통합 카드등급: 1등급", "최고주가: 0원", "김덕봉 업그레이드 레벨: Lv.1"), (Text("con01_txt"), Text("con02_txt"), Text("con03_txt")));
+        Assert.All(new[] { "rank01_txt", "rank02_txt", "rank03_txt" }, r => Assert.Equal("순위 : 1", Text(r)));
+        Assert.True(Active("ShowRankBtnObj") && !Active("LoginBtnObj"));
+        GameVar.KIM_LEVEL = 2;
+        Run("click UIManager x_rank", "click UIManager login");   // already signed in
+        Assert.Equal("김덕봉 업그레이드 레벨: Lv.2", Text("con03_txt"));
         Run("click Rank Enter_Board");
         Assert.Contains("  1. local player 1", Out.ToString());
     }

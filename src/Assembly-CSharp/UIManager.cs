@@ -627,6 +627,7 @@ public class UIManager : MonoBehaviour {
 					Report ();
 
 					Rank.SetActive (true);
+					Rank.SendMessage ("ok_login");
 					Back.SetActive (true);
 				} else {
 					aJungjaTouchManager.AlertMessage ("로그인 실패");
@@ -636,6 +637,7 @@ public class UIManager : MonoBehaviour {
 			Report ();
 
 			Rank.SetActive (true);
+			Rank.SendMessage ("ok_login");
 			Back.SetActive (true);
 		}
 	}
