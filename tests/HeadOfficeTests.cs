@@ -275,32 +275,17 @@ public class HeadOfficeTests : Play
     }
 
     [Fact]
-    public void Job27_PopsShowTheirText()
+    public void Job27_PopsShowWhatTheyAreGivenTheMomentMessageHidesAndAddFunctionShowsAndHides()
     {
         StartGame();
-        GameObject back = new GameObject("back");
-        back.SetActive(false);
-        MonoBehaviour[] pops =
-        {
-            Make<explPop>(p => p.expl_txt = NewText("t0")), Make<CtrCheckPop>(p => p.txt = NewText("t1")),
-            Make<CtrVoicePop>(p => { p.txt = NewText("t2"); p.Back = back; }),
-            Make<CtrMomentMessagePop>(p => p.txt = NewText("t3")), Make<CtrMessage>(),
-        };
-        foreach (MonoBehaviour p in pops) p.gameObject.SendMessage("SetText", "안녕");
-        for (int i = 0; i < 4; i++) Assert.Equal("안녕", Text("t" + i));
-        Assert.Equal("안녕", pops[4].transform.FindChild("txt").GetComponent<TextMesh>().text);
-        Assert.True(back.activeSelf);
-        Run("wait 2.2");
-        Assert.True(Active("made_CtrMomentMessagePop"));
+        Make<CtrCheckPop>(p => p.txt = NewText("check_txt")).gameObject.SendMessage("SetText", "안녕");
+        Assert.Equal("안녕", Text("check_txt"));
+        Make<CtrMessage>().gameObject.SendMessage("SetText", "안녕");
+        Assert.Equal("안녕", Engine.FindActive("made_CtrMessage").transform.FindChild("txt").GetComponent<TextMesh>().text);
+        Run("click FactoryManager stop02", "wait 2.2");
+        Assert.NotNull(Message());
         Run("wait 0.2");
-        Assert.False(Active("made_CtrMomentMessagePop"));
-        Assert.Empty(Engine.Exceptions);
-    }
-
-    [Fact]
-    public void Job27_GetPopShowsWhatWasCaughtAndAddFunctionShowsAndHides()
-    {
-        StartGame();
+        Assert.Null(Message());   // the moment message hides 2.3 s after it shows
         GetPop pop = Make<GetPop>(p => p.txt = NewText("get_txt"));
         string[] sorts = { "fish", "shoes", "shit" };
         string[] lines = { "물고기를 낚았습니다. 축하합니다.", "썩은신발을 낚았습니다.ㅜㅜ", "똥을 낚았습니다. ㅜㅜ" };

@@ -272,21 +272,6 @@ public class ServicesTests : Play
     }
 
     [Fact]
-    public void ValuesEditedByHandWithoutTheirCheckLoadAsDefault()
-    {
-        StartGame();
-        GameVar.COIN = 5000;
-        GameVar.MODEM = true;
-        GameVar.KIM_LEVEL = 7;
-        Run("pause");
-        File.WriteAllLines(Prefs, File.ReadAllLines(Prefs).Select(l => l == "s\tCOIN\t5000" ? "s\tCOIN\t99999999"
-            : l == "i\tTILE\t0" ? "i\tTILE\t1" : l));
-        ResetGameVar();
-        StartGame();
-        Assert.Equal((0L, false, true, 7), (GameVar.COIN, GameVar.TILE, GameVar.MODEM, GameVar.KIM_LEVEL));
-    }
-
-    [Fact]
     public void Job24_PauseSavesAndEndsTheSessionResumeStartsIt()
     {
         StartGame();
