@@ -280,8 +280,9 @@ public class HeadOfficeTests : Play
         StartGame();
         Make<CtrCheckPop>(p => p.txt = NewText("check_txt")).gameObject.SendMessage("SetText", "안녕");
         Assert.Equal("안녕", Text("check_txt"));
-        Make<CtrMessage>().gameObject.SendMessage("SetText", "안녕");
-        Assert.Equal("안녕", Engine.FindActive("made_CtrMessage").transform.FindChild("txt").GetComponent<TextMesh>().text);
+        CtrMessage message = Make<CtrMessage>();
+        message.gameObject.SendMessage("SetText", "안녕");
+        Assert.Equal("안녕", message.transform.FindChild("txt").GetComponent<TextMesh>().text);
         Run("click FactoryManager stop02", "wait 2.2");
         Assert.NotNull(Message());
         Run("wait 0.2");
