@@ -2,9 +2,11 @@
 // that shared/design.md lists (names, tags, hierarchy, scripts, the references the engine cannot fill,
 // prefab assets and blank sprites), and the Resources prefab "Prefabs/SoundManager" with blank sounds.
 // An object wired into a field is named after that field; the engine fills every other field. What the code
-// shows only on an event and hides again is made here, hidden, as the scene held it.
+// shows only on an event and hides again is made here, hidden, as the scene held it; so is each popup page
+// (Pop01..., non_sangjang_obj, sangjang_obj) with the fields that only that page shows.
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -80,13 +82,26 @@ public static class Scenes
         ui.AlbaPop = Pop<CtrAlbaPop>("AlbaPop", uiObj).gameObject;
         StaffPop staff = Pop<StaffPop>("FrancisePop", uiObj);
         ui.FrancisePop = staff.gameObject;
+        staff.Pop01 = Page(staff, "Pop01", "pizza_", "factory01_");
+        staff.Pop02 = Page(staff, "Pop02", "dduck_", "factory02_");
+        staff.Pop03 = Page(staff, "Pop03", "chiken_", "factory03_");
+        staff.Pop04 = Page(staff, "Pop04", "jjajang_", "factory04_");
         Sprites(staff.ItemSprite, Numbered("factory0", "_level", 1, 6, 1).ToArray());
-        ui.CardPop = Pop<CardPop>("CardPop", uiObj).gameObject;
+        CardPop card = Pop<CardPop>("CardPop", uiObj);
+        ui.CardPop = card.gameObject;
+        card.Pop01 = Page(card, "Pop01", "TropyObj_t");
+        card.Pop02 = Page(card, "Pop02", "GibuObj_t");
+        card.Pop03 = Page(card, "Pop03", "CardObj_t");
+        card.Pop04 = Page(card, "Pop04", "AlbaObj_t");
         MissionPop mission = Pop<MissionPop>("Mission", uiObj);
         ui.Mission = mission.gameObject;
         mission.aBGManager = bg;
         Sprites(mission.ItemSprite, "mission_mark", "mission_mark_blank");
-        ui.ShopPop = Pop<CtrShopScroll>("ShopPop", uiObj).gameObject;
+        CtrShopScroll shop = Pop<CtrShopScroll>("ShopPop", uiObj);
+        ui.ShopPop = shop.gameObject;
+        shop.Pop01 = Page(shop, "Pop01", "price0", "price_chungsobu_txt");
+        shop.Pop02 = Page(shop, "Pop02", "tropy_price");
+        shop.Pop03 = Page(shop, "Pop03", "gibu_price");
         ui.BuziPop = Pop<BuziPop>("BuziPop", uiObj).gameObject;
         ui.GlobalPop = Pop<GlobalPop>("GlobalPop", uiObj).gameObject;
         ui.GlobalStaffPop = Pop<GlobalStaffPop>("GlobalStaffPop", uiObj).gameObject;
@@ -100,6 +115,8 @@ public static class Scenes
         StockPop stock = Pop<StockPop>("StockPop", uiObj);
         ui.StockPop = stock.gameObject;
         stock.ExplePop = Pop<explPop>("ExplePop", stock.gameObject).gameObject;
+        Page(stock, "non_sangjang_obj", "kosdaq_condition_txt");
+        Page(stock, "sangjang_obj", "stock_price", "stock_record_price");
         ui.Item = Pop<ItemPop>("Item", uiObj).gameObject;
         ui.Rank = Pop<RankPop>("Rank", uiObj).gameObject;
         ui.EndObj = Pop<Ending>("EndObj", uiObj).gameObject;
@@ -178,6 +195,19 @@ public static class Scenes
     /// <summary>A talk bubble, hidden, holding its text: the code shows the text's parent.</summary>
     static TextMesh Bubble(string name, GameObject parent) =>
         Make(name, Hidden(name + "_holder", parent)).AddComponent<TextMesh>();
+
+    /// <summary>A popup's page: each public field of the script whose name starts with one of the prefixes
+    /// is made under it, as the engine would fill it, so that hiding the page hides them.</summary>
+    static GameObject Page(Component script, string name, params string[] prefixes)
+    {
+        GameObject page = Make(name, script.gameObject);
+        foreach (FieldInfo f in script.GetType().GetFields().Where(f => prefixes.Any(f.Name.StartsWith)))
+        {
+            GameObject go = Make(f.Name, Make(f.Name + "_holder", page));
+            f.SetValue(script, f.FieldType == typeof(Transform) ? go.transform : (object)go.AddComponent(f.FieldType));
+        }
+        return page;
+    }
 
     /// <summary>A mana timer: "green" or "red", with its child Image "cooldown".</summary>
     static GiftTimer Timer(string name, GameObject parent)

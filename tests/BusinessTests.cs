@@ -31,6 +31,7 @@ public class BusinessTests : Play
         Assert.Equal(GameVar.ToStringKR(10000000 - 500000 - 2 * 1000000 - 2 * UpgradePrice(1)), Text("coin_txt"));
         On("FrancisePop", "UpBtn02");
         Assert.Equal("고용비용\n" + GameVar.ToStringKR(700000), Text("dduck_hire_txt01"));
+        Assert.False(Active("pizza_hire_txt01"));
         Assert.Empty(Engine.Exceptions);
     }
 
@@ -221,7 +222,7 @@ public class BusinessTests : Play
         Assert.Equal("(조건: 상장비용 " + GameVar.ToStringKR(500000000) + ", 가맹점총갯수 1개이상)", Text("kosdaq_condition_txt"));
         On("StockPop", "SangJang");
         Assert.Equal(("코스닥 상장 완료!", true, 0L), (Message(), GameVar.KOSDAQ, GameVar.COIN));
-        Assert.True(Active("sangjang_obj") && !Active("non_sangjang_obj"));
+        Assert.True(Active("sangjang_obj") && !Active("non_sangjang_obj") && !Active("kosdaq_condition_txt"));
         string price = Get<BGManager>("BGManager").GetCurrentTotalStockPrice().ToString("n0") + "원";
         Assert.Equal("300원", price);
         Assert.Equal((price, price, "최고주가 기록: " + price), (Text("stock_price"), Text("stock_txt"), Text("stock_record_price")));

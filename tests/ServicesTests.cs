@@ -18,7 +18,7 @@ public class ServicesTests : Play
         Run("click ShopPop BuyShop01");
         Assert.Equal(1000000000 - 100000, GameVar.COIN);
         Run("click ShopPop UpBtn02", "click ShopPop Tropy_BuyShop01");
-        Assert.True(Active("tropy_1"));
+        Assert.True(Active("tropy_1") && !Active("price01_txt"));
         Assert.Contains("똥 트로피", Show("CardGetPop"));
         Run("click CardGetPop ok");
         Assert.False(Active("CardGetPop"));
@@ -66,6 +66,7 @@ public class ServicesTests : Play
             string shown = Show("CardPop");
             Assert.Contains("item_1/img", shown);
             Assert.DoesNotContain("item_1/a", shown);
+            Assert.DoesNotContain("TropyObj_t", shown);
         }
         Assert.Empty(Engine.Exceptions);
     }
