@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads Unity plugin (AdMob banners, namespace GoogleMobileAds.Api): a banner
-// keeps whether it is loaded and shown; nothing is drawn. BannerView.Banners lists the banners made since the
+// keeps whether it is loaded (until destroyed) and shown; nothing is drawn. BannerView.Banners lists the banners made since the
 // last engine reset, for tests.
 using System.Collections.Generic;
 using UnityEngine;
@@ -45,5 +45,7 @@ namespace GoogleMobileAds.Api
         public void Show() { visible = true; }
 
         public void Hide() { visible = false; }
+
+        public void Destroy() { loaded = false; }
     }
 }

@@ -139,7 +139,11 @@ namespace UnityEngine
             foreach (GameObject g in go.Tree())
             {
                 g.destroyed = true;
-                foreach (Component c in g.components) c.destroyed = true;
+                foreach (Component c in g.components)
+                {
+                    if (c is MonoBehaviour m && m.awoken) Message(m, "OnDestroy");
+                    c.destroyed = true;
+                }
                 all.Remove(g);
             }
         }

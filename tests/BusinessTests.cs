@@ -31,6 +31,8 @@ public class BusinessTests : Play
         Assert.Equal(GameVar.ToStringKR(10000000 - 500000 - 2 * 1000000 - 2 * UpgradePrice(1)), Text("coin_txt"));
         On("FrancisePop", "UpBtn02");
         Assert.Equal("고용비용\n" + GameVar.ToStringKR(700000), Text("dduck_hire_txt01"));
+        Assert.Equal(((Color)new Color32(45, 159, 0, 255), (Color)new Color32(0, 255, 128, 255)),
+            (Get<StaffPop>("FrancisePop").button01_sprite.color, Get<StaffPop>("FrancisePop").button02_sprite.color));
         Assert.False(Active("pizza_hire_txt01"));
         Assert.Empty(Engine.Exceptions);
     }
@@ -167,7 +169,9 @@ public class BusinessTests : Play
         GameVar.COIN = 500000 + 5000000;
         Run("click UIManager map", "click StreetManager house pizza04");
         Assert.Equal(GameVar.ToStringKR(500000) + "의 홍보비를 내고 가맹점을 모집하시겠습니까?", Text("mozip_txt"));
-        Run("click GamengDetailPop part01_yes", "wait 4.5");
+        Run("click GamengDetailPop part01_yes", "click GamengDetailPop x", "click GamengDetailPop part01_no");   // recruiting: it stays
+        Assert.True(Active("GamengDetailPop"));
+        Run("wait 4.5");
         Assert.Equal((true, 1, false), (GameVar.PIZZA04_BUIL, GameVar.CURRENT_BUILD_NUM, Active("GamengDetailPop")));
         Run("click StreetManager house pizza04", "click GamengDetailPop part02_hongbo");
         Assert.Equal(("유명도 별점 증가!", 1, 0L), (Message(), Stars("pizza04"), GameVar.COIN));

@@ -19,6 +19,8 @@ public class ServicesTests : Play
         Assert.Equal(1000000000 - 100000, GameVar.COIN);
         Run("click ShopPop UpBtn02", "click ShopPop Tropy_BuyShop01");
         Assert.True(Active("tropy_1") && !Active("price01_txt"));
+        CtrShopScroll shop = Engine.FindActive("ShopPop").GetComponent<CtrShopScroll>();
+        Assert.Equal(((Color)new Color32(45, 159, 0, 255), (Color)new Color32(0, 255, 128, 255)), (shop.button01_sprite.color, shop.button02_sprite.color));
         Assert.Contains("똥 트로피", Show("CardGetPop"));
         Run("click CardGetPop ok");
         Assert.False(Active("CardGetPop"));
@@ -59,6 +61,8 @@ public class ServicesTests : Play
         GameVar.CARD_CLOTH_LEVEL = GameVar.ALBA01_LEVEL = 1;
         Run("click UIManager card");
         Assert.Contains("TropyObj_t/item_1/img", Show("CardPop"));
+        CardPop book = Engine.FindActive("CardPop").GetComponent<CardPop>();
+        Assert.Equal(((Color)new Color32(0, 255, 128, 255), (Color)new Color32(45, 159, 0, 255)), (book.button01_sprite.color, book.button02_sprite.color));
         Assert.DoesNotContain("item_2", Show("CardPop"));
         foreach (string tab in new[] { "UpBtn02", "UpBtn03", "UpBtn04" })
         {
@@ -237,10 +241,19 @@ public class ServicesTests : Play
     public void Job22_SoundsPlayAndGoWhenTheyEnd()
     {
         StartGame();
-        Run("click UIManager alba", "tap", "click UIManager global");
+        Run("click UIManager alba", "tap");
+        Assert.Null(SoundManager.GetInstance.PlaySound("coin"));   // within IgnorePitchSoundInterval of the tap's
+        Run("click UIManager global");
         Assert.True(Active("button(Clone)") && Active("coin(Clone)") && Active("not_money(Clone)"));
         Run("wait 1.5");
         Assert.False(Active("button(Clone)") || Active("coin(Clone)") || Active("not_money(Clone)"));
+        SoundManager.GetInstance.PlayBGM("taza");
+        SoundManager.GetInstance.PlayBGM("tata");   // a change of track
+        Run("wait 0.1");
+        Assert.True(Active("tata(Clone)") && !Active("taza(Clone)"));
+        SoundManager.GetInstance.PlayBGM("no such sound");
+        Run("wait 0.1");
+        Assert.False(Active("tata(Clone)"));
         Assert.Empty(Engine.Exceptions);
     }
 

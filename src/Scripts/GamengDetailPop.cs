@@ -326,6 +326,7 @@ public class GamengDetailPop : MonoBehaviour {
 
 	public void part01_no()
 	{
+		if(part01.activeSelf && !MozipButton.activeSelf) return;
 		SoundManager.GetInstance.PlaySound("button");
 		this.gameObject.SetActive (false);
 	}
@@ -574,6 +575,7 @@ public class GamengDetailPop : MonoBehaviour {
 
 	public void x()
 	{
+		if(part01.activeSelf && !MozipButton.activeSelf) return;
 		SoundManager.GetInstance.PlaySound("button");
 		this.gameObject.SetActive (false);
 	}

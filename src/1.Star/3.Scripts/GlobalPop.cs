@@ -243,7 +243,7 @@ public class GlobalPop : MonoBehaviour {
 		if(GameVar.TOP_BUILD == true) return;
 		if(GameVar.GLOBAL04_BUILD == false) return;
 
-		if(aBGManager.GetCurrentTotalStockPrice() <= stock_limit_top){
+		if(aBGManager.GetCurrentTotalStockPrice() < stock_limit_top){
 
 			aJungjaTouchManager.AlertMessage("주가가" +  stock_limit_top.ToString("n0") + "원 이상되야 설립가능합니다!");
 			return;

@@ -92,6 +92,7 @@ public class CtrLogo : MonoBehaviour {
         if (!LOGIN_PROCESS) {
             return;
         }
+        LOGIN_PROCESS = false;
 
         bannerView.Hide();
 
@@ -131,6 +132,10 @@ public class CtrLogo : MonoBehaviour {
 
             IgaworksUnityAOS.IgaworksUnityPluginAOS.Common.startSession();
         }
+    }
+
+    void OnDestroy() {
+        bannerView.Destroy();
     }
 
     void LateUpdate() {

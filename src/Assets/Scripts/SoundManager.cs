@@ -107,7 +107,6 @@ public class SoundManager : MonoBehaviour
 
 		if (BGM != null) {
 			StopBGM ();
-			return;
 		}
 
 		GameObject resultObj = null;
@@ -128,6 +127,8 @@ public class SoundManager : MonoBehaviour
 		}
 
 		BGM = resultObj;
+		if (BGM == null)
+			return;
 		BGM.audio.volume = 0f;
 
 
@@ -153,6 +154,7 @@ public class SoundManager : MonoBehaviour
 
 		if (BGM != null) {
 			BGM.audio.Stop ();
+			Destroy (BGM);
 			BGM = null;
 		}
 	
@@ -204,6 +206,7 @@ public class SoundManager : MonoBehaviour
 					//연사 방지인터벌 보다 빠르면
 					if(Time.time < useInfoContainer[s].time + IgnorePitchSoundInterval)
 					{
+						Destroy(resultObj);
 						return null;
 					}
 					

@@ -451,8 +451,8 @@ public class StaffPop : MonoBehaviour
     BGManager aBGManager;
     CargoManager aCargoManager;
 
-    Color none_clicked_color = new Color(45f, 159f, 0f, 255f);
-    Color clicked_color = new Color(0f, 258f, 128f, 255f);
+    Color none_clicked_color = new Color32(45, 159, 0, 255);
+    Color clicked_color = new Color32(0, 255, 128, 255);
     public void UpBtn01()
     {
         SoundManager.GetInstance.PlaySound("button", false);

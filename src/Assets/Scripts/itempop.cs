@@ -288,7 +288,7 @@ public class ItemPop : MonoBehaviour
             return;
         }
 
-        if (get_rewardkey != rewardkey)
+        if (get_rewardkey != rewardkey && get_quantity > 0)
         {
             get_rewardkey = rewardkey;
 

@@ -20,8 +20,8 @@ public class CtrShopScroll : MonoBehaviour {
 
 	private JungjaTouchManager aJungjaTouchManager;
 
-	Color none_clicked_color = new Color(45f,159f,0f,255f);
-	Color clicked_color = new Color(0f,258f,128f,255f);
+	Color none_clicked_color = new Color32(45,159,0,255);
+	Color clicked_color = new Color32(0,255,128,255);
 
 	public Text price01_txt;
 	public Text price02_txt;

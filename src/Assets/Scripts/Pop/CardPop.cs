@@ -6,9 +6,9 @@ public class CardPop : MonoBehaviour
 
     public Image button01_sprite, button02_sprite, button03_sprite, button04_sprite;
 
-    private Color none_clicked_color = new Color(45, 159, 0, 255);
+    private Color none_clicked_color = new Color32(45, 159, 0, 255);
 
-    private Color clicked_color = new Color(0, 258, 128, 255);
+    private Color clicked_color = new Color32(0, 255, 128, 255);
 
     public GameObject Pop01, Pop02, Pop03, Pop04;
 

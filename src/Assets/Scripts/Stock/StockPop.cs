@@ -108,14 +108,14 @@ public class StockPop : MonoBehaviour
             "4. 글로벌 지점 설립갯수 점수: " + aBGManager.Calcul_Stock_GlobalBuildingNum () + "원\n" +
             "5. 글로벌 지점 유명도별점 도합 점수: " + aBGManager.Calcul_Stock_GlobalStar () + "원\n" +
             "6. 글로벌 통합본사 설립 점수: " + aBGManager.Calcul_top_build () + "원" +
-            (!GameVar.TROPY_3 ? string.Empty : "\n6. 3등급트로피 2%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 2 / 100) + "원") +
-            (!GameVar.TROPY_4 ? string.Empty : "\n7. 4등급트로피 2%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 2 / 100) + "원") +
-            (!GameVar.TROPY_5 ? string.Empty : "\n8. 5등급트로피 3%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 3 / 100) + "원") +
-            (!GameVar.TROPY_6 ? string.Empty : "\n9. 6등급트로피 3%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 3 / 100) + "원") +
-            (!GameVar.TROPY_7 ? string.Empty : "\n10. 7등급트로피 4%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 4 / 100) + "원") +
-            (!GameVar.TROPY_8 ? string.Empty : "\n11. 8등급트로피 4%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 4 / 100) + "원") +
-            (!GameVar.TROPY_9 ? string.Empty : "\n12. 9등급트로피 5%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 5 / 100) + "원") +
-            (!GameVar.TROPY_10 ? string.Empty : "\n13. 10등급트로피 5%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 5 / 100) + "원")
+            (!GameVar.TROPY_3 ? string.Empty : "\n7. 3등급트로피 2%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 2 / 100) + "원") +
+            (!GameVar.TROPY_4 ? string.Empty : "\n8. 4등급트로피 2%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 2 / 100) + "원") +
+            (!GameVar.TROPY_5 ? string.Empty : "\n9. 5등급트로피 3%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 3 / 100) + "원") +
+            (!GameVar.TROPY_6 ? string.Empty : "\n10. 6등급트로피 3%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 3 / 100) + "원") +
+            (!GameVar.TROPY_7 ? string.Empty : "\n11. 7등급트로피 4%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 4 / 100) + "원") +
+            (!GameVar.TROPY_8 ? string.Empty : "\n12. 8등급트로피 4%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 4 / 100) + "원") +
+            (!GameVar.TROPY_9 ? string.Empty : "\n13. 9등급트로피 5%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 5 / 100) + "원") +
+            (!GameVar.TROPY_10 ? string.Empty : "\n14. 10등급트로피 5%주가 추가: " + (aBGManager.GetCurrentStockPrice_Except_Tropy () * 5 / 100) + "원")
         );
     }
 }

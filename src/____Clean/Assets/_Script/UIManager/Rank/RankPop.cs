@@ -122,6 +122,7 @@ public class RankPop : MonoBehaviour
               LeaderboardTimeSpan.AllTime,
               (data) =>
               {
+                  if (data.PlayerScore == null) { rank01_txt.text = "순위 : .."; return; }
                   int r = data.PlayerScore.rank;
                   rank01_txt.text = "순위 : " + r;
               });
@@ -138,6 +139,7 @@ public class RankPop : MonoBehaviour
            LeaderboardTimeSpan.AllTime,
            (data) =>
            {
+               if (data.PlayerScore == null) { rank02_txt.text = "순위 : .."; return; }
                int r = data.PlayerScore.rank;
                rank02_txt.text = "순위 : " + r;
            });
@@ -154,6 +156,7 @@ public class RankPop : MonoBehaviour
           LeaderboardTimeSpan.AllTime,
           (data) =>
           {
+              if (data.PlayerScore == null) { rank03_txt.text = "순위 : .."; return; }
               int r = data.PlayerScore.rank;
               rank03_txt.text = "순위 : " + r;
           });
