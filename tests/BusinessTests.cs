@@ -8,7 +8,6 @@ public class BusinessTests : Play
     /// <summary>Clicks the buttons (public methods) of the active object, one after the other.</summary>
     void On(string obj, params string[] buttons) => Run(buttons.Select(b => "click " + obj + " " + b).ToArray());
     static string Expl(GameObject pop) => pop.GetComponent<explPop>().expl_txt.text;
-    static T Get<T>(string name) where T : Component => Engine.FindActive(name).GetComponent<T>();
     static float CameraY => Get<UIManager>("UIManager").bg_camera_t.localPosition.y;
     static int Stars(string shop) => PlayerPrefs.GetInt(shop + "_pack", 0);
     static long UpgradePrice(int lv) => 20000 + lv * lv * 3000;   // StaffPop.GetUpgradePrice
@@ -31,8 +30,8 @@ public class BusinessTests : Play
         Assert.Equal(GameVar.ToStringKR(10000000 - 500000 - 2 * 1000000 - 2 * UpgradePrice(1)), Text("coin_txt"));
         On("FrancisePop", "UpBtn02");
         Assert.Equal("고용비용\n" + GameVar.ToStringKR(700000), Text("dduck_hire_txt01"));
-        Assert.Equal(((Color)new Color32(45, 159, 0, 255), (Color)new Color32(0, 255, 128, 255)),
-            (Get<StaffPop>("FrancisePop").button01_sprite.color, Get<StaffPop>("FrancisePop").button02_sprite.color));
+        StaffPop staff = Get<StaffPop>("FrancisePop");
+        Assert.Equal((TabOff, TabOn), (staff.button01_sprite.color, staff.button02_sprite.color));
         Assert.False(Active("pizza_hire_txt01"));
         Assert.Empty(Engine.Exceptions);
     }

@@ -77,4 +77,9 @@ public abstract class Play : IDisposable
         Active("MomentMessagePopObj") ? Engine.FindActive("MomentMessagePopObj").GetComponent<CtrMomentMessagePop>().txt.text : null;
 
     protected static bool Active(string name) => Engine.FindActive(name) != null;
+
+    protected static T Get<T>(string name) where T : Component => Engine.FindActive(name).GetComponent<T>();
+
+    /// <summary>The colours of a popup's tab buttons, left and clicked (StaffPop, CtrShopScroll, CardPop).</summary>
+    protected static readonly Color TabOff = new Color32(45, 159, 0, 255), TabOn = new Color32(0, 255, 128, 255);
 }

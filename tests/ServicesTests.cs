@@ -19,8 +19,8 @@ public class ServicesTests : Play
         Assert.Equal(1000000000 - 100000, GameVar.COIN);
         Run("click ShopPop UpBtn02", "click ShopPop Tropy_BuyShop01");
         Assert.True(Active("tropy_1") && !Active("price01_txt"));
-        CtrShopScroll shop = Engine.FindActive("ShopPop").GetComponent<CtrShopScroll>();
-        Assert.Equal(((Color)new Color32(45, 159, 0, 255), (Color)new Color32(0, 255, 128, 255)), (shop.button01_sprite.color, shop.button02_sprite.color));
+        CtrShopScroll shop = Get<CtrShopScroll>("ShopPop");
+        Assert.Equal((TabOff, TabOn), (shop.button01_sprite.color, shop.button02_sprite.color));
         Assert.Contains("똥 트로피", Show("CardGetPop"));
         Run("click CardGetPop ok");
         Assert.False(Active("CardGetPop"));
@@ -61,8 +61,8 @@ public class ServicesTests : Play
         GameVar.CARD_CLOTH_LEVEL = GameVar.ALBA01_LEVEL = 1;
         Run("click UIManager card");
         Assert.Contains("TropyObj_t/item_1/img", Show("CardPop"));
-        CardPop book = Engine.FindActive("CardPop").GetComponent<CardPop>();
-        Assert.Equal(((Color)new Color32(0, 255, 128, 255), (Color)new Color32(45, 159, 0, 255)), (book.button01_sprite.color, book.button02_sprite.color));
+        CardPop book = Get<CardPop>("CardPop");
+        Assert.Equal((TabOn, TabOff), (book.button01_sprite.color, book.button02_sprite.color));
         Assert.DoesNotContain("item_2", Show("CardPop"));
         foreach (string tab in new[] { "UpBtn02", "UpBtn03", "UpBtn04" })
         {
