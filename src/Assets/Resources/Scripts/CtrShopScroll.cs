@@ -67,43 +67,43 @@ public class CtrShopScroll : MonoBehaviour {
 	Color color_eanble = new Color32(252,255,0,255);
 	Color color_none = new Color32(182,182,182,255);
 
-	long price01 = 0x186A0L; //100000 
-	long price02 = 0x2DC6C0L;// 3000000
-	long price03 = 0x2FAF080L;//50000000
-	long price_chungsobu = 0x3B9ACA00L; //1000000000
+	long price01 = 100000L;
+	long price02 = 3000000L;
+	long price03 = 50000000L;
+	long price_chungsobu = 1000000000L;
 
-	long price04 = 0xBA43B7400L; // 50000000000
-	long price05 = 0x2E90EDD000L; // 200000000000
-	long price06 = 30000000000000L;// 30000000000000
-	long price07 = 500000000000000L; // 500000000000000
+	long price04 = 50000000000L;
+	long price05 = 200000000000L;
+	long price06 = 30000000000000L;
+	long price07 = 500000000000000L;
 
-	long tropy_price01 = 0x02FAF080L; // 50000000
-	long tropy_price02 = 0x1DCD6500L; // 500000000
-	long tropy_price03 = 0x12A05F200L; // 5000000000
-	long tropy_price04 = 100000000000L; // 100000000000
-	long tropy_price05 = 200000000000000L; // 200000000000000
-	long tropy_price06 = 2000000000000000L; // 2000000000000000
-	long tropy_price07 = 0x2386F26FC10000L; // 10000000000000000
-	long tropy_price08 = 500000000000000000L; // 500000000000000000
-	long tropy_price09 = 0xDE0B6B3A7640000L; // 1000000000000000000
-	long tropy_price10 = 0x29A2241AF62C0000L; // 3000000000000000000
+	long tropy_price01 = 50000000L;
+	long tropy_price02 = 500000000L;
+	long tropy_price03 = 5000000000L;
+	long tropy_price04 = 100000000000L;
+	long tropy_price05 = 200000000000000L;
+	long tropy_price06 = 2000000000000000L;
+	long tropy_price07 = 10000000000000000L;
+	long tropy_price08 = 500000000000000000L;
+	long tropy_price09 = 1000000000000000000L;
+	long tropy_price10 = 3000000000000000000L;
 
-	long gibu_price01 = 0x5F5E100L; // 100000000
-	long gibu_price02 = 0x11E1A300L; // 300000000
-	long gibu_price03 = 0x1DCD6500L; // 500000000
-	long gibu_price04 = 0x3B9ACA00L; // 1000000000
-	long gibu_price05 = 0x77359400L; // 2000000000
-	long gibu_price06 = 0xB2D05E00L; // 3000000000
-	long gibu_price07 = 0xB2D05E00L; // 3000000000
-	long gibu_price08 = 0x12A05F200L; // 5000000000
-	long gibu_price09 = 0x12A05F200L; // 5000000000
-	long gibu_price10 = 0x2540BE400L; // 10000000000
-	long gibu_price11 = 0x6FC23AC00L; // 30000000000
-	long gibu_price12 = 0xBA43B7400L; // 50000000000
-	long gibu_price13 = 0x174876E800L; // 100000000000
-	long gibu_price14 = 0x45D964B800L; // 300000000000
-	long gibu_price15 = 0x746A528800L; // 500000000000
-	long gibu_price16 = 0xE8D4A51000L; // 1000000000000
+	long gibu_price01 = 100000000L;
+	long gibu_price02 = 300000000L;
+	long gibu_price03 = 500000000L;
+	long gibu_price04 = 1000000000L;
+	long gibu_price05 = 2000000000L;
+	long gibu_price06 = 3000000000L;
+	long gibu_price07 = 3000000000L;
+	long gibu_price08 = 5000000000L;
+	long gibu_price09 = 5000000000L;
+	long gibu_price10 = 10000000000L;
+	long gibu_price11 = 30000000000L;
+	long gibu_price12 = 50000000000L;
+	long gibu_price13 = 100000000000L;
+	long gibu_price14 = 300000000000L;
+	long gibu_price15 = 500000000000L;
+	long gibu_price16 = 1000000000000L;
 
 	// Use this for initialization
 	void Start () {
