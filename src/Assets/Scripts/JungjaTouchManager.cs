@@ -268,12 +268,12 @@ public class JungjaTouchManager : MonoBehaviour
         //에너지 가득차고 마나
         else if (GameVar.ENERGY_FULL_TIME == true && GameVar.MANA_TIME == true && GameVar.BBONG_MANA_TIME == false)
         {
-            amount = (long)((float)amount * GameVar.FEVER_BESU * 10);
+            amount = (long)(amount * GameVar.FEVER_BESU * 10);
         }
         //에너지 가득참 뽕마나
         else if (GameVar.ENERGY_FULL_TIME == true && GameVar.MANA_TIME == false && GameVar.BBONG_MANA_TIME == true)
         {
-            amount = (long)((float)amount * GameVar.FEVER_BESU * 100);
+            amount = (long)(amount * GameVar.FEVER_BESU * 100);
         }
 
 
@@ -356,11 +356,11 @@ public class JungjaTouchManager : MonoBehaviour
         }
     }
 
-    void GrowTouch(long a)
+    void GrowTouch(long amount)
     {
         alpha = 1;
         earn_txt.color = color_orizin;
-        earn_txt.text = "+" + a.ToString("n0");
+        earn_txt.text = "+" + amount.ToString("n0");
     }
 
     void LateUpdate()
@@ -466,12 +466,12 @@ public class JungjaTouchManager : MonoBehaviour
         else if (GameVar.ENERGY_FULL_TIME == true && GameVar.MANA_TIME == true && GameVar.BBONG_MANA_TIME == false)
         {
             besu_txt.gameObject.SetActive(true);
-            besu_txt.text = ((float)GameVar.FEVER_BESU * 10) + "배";
+            besu_txt.text = (GameVar.FEVER_BESU * 10) + "배";
         }
         else if (GameVar.ENERGY_FULL_TIME == true && GameVar.MANA_TIME == false && GameVar.BBONG_MANA_TIME == true)
         {
             besu_txt.gameObject.SetActive(true);
-            besu_txt.text = ((float)GameVar.FEVER_BESU * 100) + "배";
+            besu_txt.text = (GameVar.FEVER_BESU * 100) + "배";
         }
         else
         {

@@ -81,9 +81,9 @@ public class MissionPop : MonoBehaviour
 
 	public List<Sprite> ItemSprite = new List<Sprite>();
 
-	private Color color_eanble = new Color32(252, byte.MaxValue, 0, byte.MaxValue);
+	private Color color_eanble = new Color32(252, 255, 0, 255);
 
-	private Color color_none = new Color32(182, 182, 182, byte.MaxValue);
+	private Color color_none = new Color32(182, 182, 182, 255);
 
 	private int m01_price01 = 1800;
 
@@ -1069,7 +1069,7 @@ public class MissionPop : MonoBehaviour
 		if (GameVar.GAME_CLEAR)
 		{
 			aUIManager.ending();
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 
