@@ -681,14 +681,14 @@ public class UIManager : MonoBehaviour {
 
 	//팝업있는가 체크
 	public bool isPopup() {
-		bool a = false;
+		bool popup_open = false;
 		if (BuziPop.activeSelf) {
-			a = true;
+			popup_open = true;
 		}
 		if (GlobalPop.activeSelf) {
-			a = true;
+			popup_open = true;
 		}
-		return a;
+		return popup_open;
 	}
 
 	//랭킹
@@ -713,9 +713,7 @@ public class UIManager : MonoBehaviour {
 
 	//점수계산
 	public int GetTotalCardGrade() {
-		int a = 0;
-		a = GameVar.TROPY_GRADE + GameVar.GIBU_GRADE + GameVar.CARD_CLOTH_LEVEL + GameVar.FIGUER_GRADE;
-		return a;
+		return GameVar.TROPY_GRADE + GameVar.GIBU_GRADE + GameVar.CARD_CLOTH_LEVEL + GameVar.FIGUER_GRADE;
 	}
 
 	public void Report()

@@ -49,12 +49,12 @@ public class ItemPop : MonoBehaviour
         TnkAd.Plugin.Instance.queryPoint("tnkhandler"); 
     }
 
-    public void btn_ads(int a)
+    public void btn_ads(int ad_network)
     {
         SoundManager.GetInstance.PlaySound("button", false);
 
         //유니티광고
-        if (a == 1)
+        if (ad_network == 1)
         {
             if (UnityEngine.Advertisements.Advertisement.IsReady("rewardedVideo"))
             {
@@ -66,7 +66,7 @@ public class ItemPop : MonoBehaviour
                 aJungjaTouchManager.AlertMessage("로딩중입니다..");
             }
         }
-        else if (a == 2)
+        else if (ad_network == 2)
         {
             if (AdColony.IsVideoAvailable(zoneId))
             {
@@ -77,7 +77,7 @@ public class ItemPop : MonoBehaviour
                 aJungjaTouchManager.AlertMessage("로딩중입니다..");
             }
         }
-        else if (a == 3)
+        else if (ad_network == 3)
         {
             if (Vungle.isAdvertAvailable())
             {
@@ -269,11 +269,7 @@ public class ItemPop : MonoBehaviour
     private void mOnGetRewardInfo(string campaignkey, string campaignname, string quantity, string cv, string rewardkey)
     {
 
-        string s_campaignkey = campaignkey;
-        string s_campaignname = campaignname;
-        string s_quantity = quantity;
-
-        get_quantity += int.Parse(s_quantity);
+        get_quantity += int.Parse(quantity);
         temp_quantity = get_quantity;
 
         IgaworksUnityAOS.IgaworksUnityPluginAOS.Adpopcorn.didGiveRewardItem(cv, rewardkey);

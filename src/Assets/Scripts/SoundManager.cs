@@ -138,11 +138,8 @@ public class SoundManager : MonoBehaviour
 
 	IEnumerator FadeInBGM () {
 
-		try {
-			yield return null;
-		} finally {
-			BGM.audio.volume = 1f;
-		}
+		yield return null;
+		BGM.audio.volume = 1f;
 	}
 
 	IEnumerator FadeOutBGM () {
@@ -210,8 +207,7 @@ public class SoundManager : MonoBehaviour
 						return null;
 					}
 					
-					PitchSoundInfo info = useInfoContainer[s];
-					accelerate = info.increase;
+					accelerate = useInfoContainer[s].increase;
 					pitch = useInfoContainer[s].pitch + 
 						(accelerate == false ? -PitchAdd : PitchAdd);
 					
