@@ -17,7 +17,7 @@ public class UpText : MonoBehaviour {
 		t.Translate(Vector3.up*250*Time.deltaTime*1);
 	}
 
-	public void SetText(string p) {
-		aTxtMoneyPoint.text = p;
+	public void SetText(string s) {
+		aTxtMoneyPoint.text = s;
 	}
 }

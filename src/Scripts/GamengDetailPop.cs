@@ -582,74 +582,74 @@ public class GamengDetailPop : MonoBehaviour {
 
 	private long GetPrice()
 	{
-		long count = 0;
+		long price = 0;
 
 		if(GameVar.CURRENT_BUILD_NUM == 0){
-			count = 500000;
+			price = 500000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 1){
-			count = 1000000;
+			price = 1000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 2){
-			count = 1000000;
+			price = 1000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 3){
-			count = 3000000;
+			price = 3000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 4){
-			count = 5000000;
+			price = 5000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 5){
-			count = 20000000;
+			price = 20000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 6){
-			count = 100000000;
+			price = 100000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 7){
-			count = 300000000;
+			price = 300000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 8){
-			count = 1000000000;
+			price = 1000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 9){
-			count = 5000000000;
+			price = 5000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 10){
-			count = 8000000000;
+			price = 8000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 11){
-			count = 10000000000;
+			price = 10000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 12){
-			count = 30000000000;
+			price = 30000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 13){
-			count = 50000000000;
+			price = 50000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 14){
-			count = 50000000000;
+			price = 50000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 15){
-			count = 50000000000;
+			price = 50000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 16){
-			count = 100000000000;
+			price = 100000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 17){
-			count = 300000000000;
+			price = 300000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 18){
-			count = 500000000000;
+			price = 500000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 19){
-			count = 500000000000;
+			price = 500000000000;
 		}else if(GameVar.CURRENT_BUILD_NUM == 20){
-			count = 500000000000;
+			price = 500000000000;
 		}
 
-		return count;
+		return price;
 
 	}
 
 	private long GetPrice_Hongbo_for_Star(int cur_star)
 	{
-		long count = 0;
+		long price = 0;
 		if(cur_star == 0){
-			count = 5000000;
+			price = 5000000;
 		}else if(cur_star == 1){
-			count = 50000000;
+			price = 50000000;
 		}else if(cur_star == 2){
-			count = 100000000;
+			price = 100000000;
 		}else if(cur_star == 3){
-			count = 500000000;
+			price = 500000000;
 		}else if(cur_star == 4){
-			count = 1000000000;
+			price = 1000000000;
 		}else if(cur_star == 5){
-			count = 0;
+			price = 0;
 		}
 		
-		return count;
+		return price;
 
 	}
 

@@ -30,7 +30,7 @@ public class AttackPointText : MonoBehaviour {
         aTxtMoneyPoint.color = color;
     }
 
-    public void SetText(string p) {
-        aTxtMoneyPoint.text = p;
+    public void SetText(string s) {
+        aTxtMoneyPoint.text = s;
     }
 }

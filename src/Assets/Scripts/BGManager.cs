@@ -1473,7 +1473,7 @@ public class BGManager : MonoBehaviour
 
     public bool num_check_1f_staff()
     {
-        bool _bool = true;
+        bool can_hire = true;
         int desk_total = 0;
 
         if (GameVar.PIZZA_DESK01_OPEN)
@@ -1533,30 +1533,30 @@ public class BGManager : MonoBehaviour
         if (desk_total == 0 && !GameVar.MODEM)
         {
             aJungjaTouchManager.AlertMessage("직원을 뽑으려면 인터넷이 되어야합니다! 모뎀을 먼저 구매하세요");
-            _bool = false;
+            can_hire = false;
         }
         if (desk_total == 3 && !GameVar.JUNGSUGI)
         {
             aJungjaTouchManager.AlertMessage("더많은 직원을 뽑으려면 정수기가 구비 되어야합니다! 정수기를 구매하세요");
-            _bool = false;
+            can_hire = false;
         }
         if (desk_total == 6 && !GameVar.TILE)
         {
             aJungjaTouchManager.AlertMessage("더많은 직원을 뽑으려면 바닥공사를 해야합니다! 바닥에 타일을 까세요!");
-            _bool = false;
+            can_hire = false;
         }
         if (desk_total == 10 && !GameVar.CHUNGSOBU)
         {
             aJungjaTouchManager.AlertMessage("더많은 직원을 뽑으려면 청소부아줌마를 먼저 고용해야 합니다!");
-            _bool = false;
+            can_hire = false;
         }
 
-        return _bool;
+        return can_hire;
     }
 
     public bool num_check_2f_staff()
     {
-        bool _bool = true;
+        bool can_hire = true;
         int desk_total = 0;
 
         if (GameVar.GLOBAL01_DESK_OPEN)
@@ -1579,9 +1579,9 @@ public class BGManager : MonoBehaviour
         if (desk_total == 0 && !GameVar.TREE)
         {
             aJungjaTouchManager.AlertMessage("외국직원을 뽑으려면 감수성에 맞게 크리스마스트리를 설치하고 뽑으세요!");
-            _bool = false;
+            can_hire = false;
         }
 
-        return _bool;
+        return can_hire;
     }
 }

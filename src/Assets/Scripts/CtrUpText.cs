@@ -25,9 +25,9 @@ public class CtrUpText : MonoBehaviour
         t.position = (temp);
     }
 
-    public void SetText(string a)
+    public void SetText(string s)
     {
-        transform.GetComponent<TextMesh>().text = a;
+        transform.GetComponent<TextMesh>().text = s;
     }
 
     IEnumerator DTime()

@@ -30,7 +30,7 @@ public class FactoryManager : MonoBehaviour
     public GameObject line_work_warning01, line_work_warning02, line_work_warning03, line_work_warning04;
 
     Transform t;
-    int a;
+    int sent_count;
     bool CARGO_FULL;
 
     void Start()
@@ -174,7 +174,7 @@ public class FactoryManager : MonoBehaviour
         }
         
         CARGO_FULL = false;
-        a = 0;
+        sent_count = 0;
         
         GameObject[] PackContainer = GameObject.FindGameObjectsWithTag ("stuff_pizza");
         
@@ -183,7 +183,7 @@ public class FactoryManager : MonoBehaviour
             if(GameVar.PIZZA_TOTAL_AMOUNT + GameVar.PIZZA_AMOUNT_IN_PACK <= GameVar.PIZZA_TOTAL_CARGO_AVILITY)
             {
                 GameVar.PIZZA_TOTAL_AMOUNT += GameVar.PIZZA_AMOUNT_IN_PACK;
-                a++;
+                sent_count++;
                 Destroy(h);
             }
             else
@@ -195,9 +195,9 @@ public class FactoryManager : MonoBehaviour
         aCargoManager.SetCargoPack();
 
         if(!CARGO_FULL)
-            aJungjaTouchManager.SuccessMessage((a * GameVar.PIZZA_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.PIZZA_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
         else
-            aJungjaTouchManager.SuccessMessage((a * GameVar.PIZZA_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 피자창고가 꽉 찼습니다.");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.PIZZA_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 피자창고가 꽉 찼습니다.");
     }
     
     public void cargo02()
@@ -211,7 +211,7 @@ public class FactoryManager : MonoBehaviour
         }
         
         CARGO_FULL = false;
-        a = 0;
+        sent_count = 0;
         
         GameObject[] PackContainer = GameObject.FindGameObjectsWithTag ("stuff_dduck");
         
@@ -220,7 +220,7 @@ public class FactoryManager : MonoBehaviour
             if(GameVar.DDUCK_TOTAL_AMOUNT + GameVar.DDUCK_AMOUNT_IN_PACK <= GameVar.DDUCK_TOTAL_CARGO_AVILITY)
             {
                 GameVar.DDUCK_TOTAL_AMOUNT += GameVar.DDUCK_AMOUNT_IN_PACK;
-                a++;
+                sent_count++;
                 Destroy(h);
             }
             else
@@ -232,9 +232,9 @@ public class FactoryManager : MonoBehaviour
         aCargoManager.SetCargoPack();
 
         if(!CARGO_FULL)
-            aJungjaTouchManager.SuccessMessage((a * GameVar.DDUCK_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.DDUCK_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
         else
-            aJungjaTouchManager.SuccessMessage((a * GameVar.DDUCK_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 떡볶이창고가 꽉 찼습니다.");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.DDUCK_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 떡볶이창고가 꽉 찼습니다.");
     }
     
     public void cargo03()
@@ -248,7 +248,7 @@ public class FactoryManager : MonoBehaviour
         }
         
         CARGO_FULL = false;
-        a = 0;
+        sent_count = 0;
         
         GameObject[] PackContainer = GameObject.FindGameObjectsWithTag ("stuff_chiken");
         
@@ -257,7 +257,7 @@ public class FactoryManager : MonoBehaviour
             if(GameVar.CHIKEN_TOTAL_AMOUNT + GameVar.CHIKEN_AMOUNT_IN_PACK <= GameVar.CHIKEN_TOTAL_CARGO_AVILITY)
             {
                 GameVar.CHIKEN_TOTAL_AMOUNT += GameVar.CHIKEN_AMOUNT_IN_PACK;
-                a++;
+                sent_count++;
                 Destroy(h);
             }
             else
@@ -269,9 +269,9 @@ public class FactoryManager : MonoBehaviour
         aCargoManager.SetCargoPack();
 
         if(!CARGO_FULL)
-            aJungjaTouchManager.SuccessMessage((a * GameVar.CHIKEN_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.CHIKEN_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
         else
-            aJungjaTouchManager.SuccessMessage((a * GameVar.CHIKEN_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 치킨창고가 꽉 찼습니다.");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.CHIKEN_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 치킨창고가 꽉 찼습니다.");
     }
     
     public void cargo04()
@@ -285,7 +285,7 @@ public class FactoryManager : MonoBehaviour
         }
         
         CARGO_FULL = false;
-        a = 0;
+        sent_count = 0;
         
         GameObject[] PackContainer = GameObject.FindGameObjectsWithTag ("stuff_jjajang");
         
@@ -294,7 +294,7 @@ public class FactoryManager : MonoBehaviour
             if(GameVar.JJAJANG_TOTAL_AMOUNT + GameVar.JJAJANG_AMOUNT_IN_PACK <= GameVar.JJAJANG_TOTAL_CARGO_AVILITY)
             {
                 GameVar.JJAJANG_TOTAL_AMOUNT += GameVar.JJAJANG_AMOUNT_IN_PACK;
-                a++;
+                sent_count++;
                 Destroy(h);
             }
             else
@@ -306,9 +306,9 @@ public class FactoryManager : MonoBehaviour
         aCargoManager.SetCargoPack();
 
         if(!CARGO_FULL)
-            aJungjaTouchManager.SuccessMessage((a * GameVar.JJAJANG_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.JJAJANG_AMOUNT_IN_PACK)+"팩을 창고로 보냈음");
         else
-            aJungjaTouchManager.SuccessMessage((a * GameVar.JJAJANG_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 짜장면창고가 꽉 찼습니다.");
+            aJungjaTouchManager.SuccessMessage((sent_count * GameVar.JJAJANG_AMOUNT_IN_PACK)+"팩을 창고로 보냈음. 짜장면창고가 꽉 찼습니다.");
     }
     
     public void stop01()

@@ -289,7 +289,7 @@ public class GameVar
 
 	public static bool FACTORY_LINE04_WORK = true;
 
-	public static string ToStringKR(long bigInteger)
+	public static string ToStringKR(long money)
 	{
 		string temp = string.Empty;
 		string temp_99 = string.Empty;
@@ -301,23 +301,23 @@ public class GameVar
 
 		string returnValue = string.Empty;
 
-		if(BigInteger.Compare(bigInteger, new BigInteger("10000")) == -1)
+		if(BigInteger.Compare(money, new BigInteger("10000")) == -1)
 		{
 			//만원미만..
-			temp_99 = bigInteger.ToString() + "원";
+			temp_99 = money.ToString() + "원";
 
 			returnValue = temp_99;
 		}
-		else if(BigInteger.Compare(bigInteger, new BigInteger("100000000")) == -1)
+		else if(BigInteger.Compare(money, new BigInteger("100000000")) == -1)
 		{
 			//만원이상 억원미만
-			temp = bigInteger.ToString();
+			temp = money.ToString();
 
 			returnValue = temp.Substring(0,temp.Length-1-3)+"만"+CutFrontZero(temp.Substring(temp.Length-1-3))+"원";
 		}
-		else if(BigInteger.Compare(bigInteger, new BigInteger("1000000000000")) == -1)
+		else if(BigInteger.Compare(money, new BigInteger("1000000000000")) == -1)
 		{
-			temp = bigInteger.ToString();
+			temp = money.ToString();
 			
 			temp_97 = temp.Substring(0,temp.Length-8)+"억";
 			temp_96 = CutFrontZero(temp.Substring(temp.Length-8,4))+"만";
@@ -325,9 +325,9 @@ public class GameVar
 			
 			returnValue = temp_97 + CheckAllZero(temp_96) + temp_95;
 		}
-		else if(BigInteger.Compare(bigInteger, new BigInteger("10000000000000000")) == -1)
+		else if(BigInteger.Compare(money, new BigInteger("10000000000000000")) == -1)
 		{
-			temp = bigInteger.ToString();
+			temp = money.ToString();
 			
 			temp_96 = temp.Substring(0,temp.Length-12)+"조";
 			temp_95 = CutFrontZero(temp.Substring(temp.Length-12,4))+"억";
@@ -336,9 +336,9 @@ public class GameVar
 
 			returnValue =  temp_96 + CheckAllZero(temp_95) + CheckAllZero(temp_94)+ temp_93;
 		}
-		else if(BigInteger.Compare(bigInteger, new BigInteger("100000000000000000000")) == -1)
+		else if(BigInteger.Compare(money, new BigInteger("100000000000000000000")) == -1)
 		{
-			temp = bigInteger.ToString();
+			temp = money.ToString();
 			
 			temp_95 = temp.Substring(0,temp.Length-16)+"경";
 			temp_94 = CutFrontZero(temp.Substring(temp.Length-16,4))+"조";

@@ -1342,16 +1342,16 @@ public class StaffPop : MonoBehaviour
 
     long GetUpgradePrice(int _lv)
     {
-        long i = 0;
+        long price = 0;
 
         if (_lv == 0)
         {
-            i = 20000;
+            price = 20000;
         } else
         {
-            i = (20000 + (_lv * _lv) * 3000);
+            price = (20000 + (_lv * _lv) * 3000);
         }
-        return i;
+        return price;
     }
     public Sprite GetSprite(string s)
     {

@@ -197,26 +197,26 @@ public class BuziPop : MonoBehaviour
         gameObject.SetActive(false);
     }
 
-    private long GetPrice(int num)
+    private long GetPrice(int remain_buzi)
     {
         long price = 0;
-        if (num == 5)
+        if (remain_buzi == 5)
         {
             price = 10000000;
         }
-        else if (num == 4)
+        else if (remain_buzi == 4)
         {
             price = 50000000;
         }
-        else if (num == 3)
+        else if (remain_buzi == 3)
         {
             price = 500000000;
         }
-        else if (num == 2)
+        else if (remain_buzi == 2)
         {
             price = 1000000000;
         }
-        else if (num == 1)
+        else if (remain_buzi == 1)
         {
             price = 50000000000;
         }
